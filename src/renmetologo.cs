@@ -1,0 +1,39 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Logo script with hover picture and link; textures come from the Inspector and mouse events need
+/// a collider or GUITexture.
+/// </summary>
+[Serializable()]
+public class renmetologo : MonoBehaviour // Имя класса должно совпадать с именем скрипта
+{
+
+    public Texture2D ExitNormal; // Переменная для названия простой текстуры
+    public Texture2D ExitHover; // Переменная для названия текстуры, когда игрок навел на текстуру курсор мышки
+
+	public renmetologo()
+	{
+	}
+
+	// Вызывается однажды до того, как будет запущена любая из функций Update
+	public virtual void Start()
+	{}
+	public virtual void OnMouseEnter() // Вызывается, когда курсор мыши находится над объектом
+	{
+		// An unassigned ExitHover leaves the image blank while the cursor is over it.
+		guiTexture.texture = ExitHover; // Когда игрок навел на текстуру курсор мышки, значит нужно отобразить вторую текстуру
+	}
+	public virtual void OnMouseExit() // Вызывается, когда курсор мыши покидает объект
+	{
+		guiTexture.texture = ExitNormal; // Когда курсор мыши покидает объект, нужно вернуть на место простую текстуру
+	}
+	public virtual void OnMouseDown() // OnClick - вызывается, когда пользователь кликнул на объект.
+	{
+		// Opens the site in the external browser on mouse press.
+		Application.OpenURL("http://www.games.example");
+	}
+	public virtual void Main()
+	{}
+
+}
