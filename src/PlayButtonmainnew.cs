@@ -15,7 +15,7 @@ public class PlayButtonmainnew : MonoBehaviour
 
     public bool toggleBool = true;
     public AudioClip sound;
-    private bool muted;
+    private static bool muted;
     public void Start()
     {
     
@@ -59,8 +59,6 @@ public class PlayButtonmainnew : MonoBehaviour
             audio.PlayOneShot(sound);
             audio.Play();
 
-            // muted starts false per instance, so reloading the menu forgets the toggle while
-            // AudioListener.volume stays at whatever it was last set to.
             if (!muted)
             {
 

@@ -60,8 +60,7 @@ public class duraklat1 : MonoBehaviour
             if (GUI.Button(new Rect(Screen.width / 2.52F, Screen.height / 2.4F, Screen.width - Screen.width / 1.3F, Screen.height / 9), ""))
             {
                 Time.timeScale = 1;
-                // Unlike pausemenu, this restart does not reset crash.hp, so damage carries into
-                // the reloaded level.
+                crash.hp = 4500;
                 Application.LoadLevel(Application.loadedLevel);
                 Pause = false;
                 PauseMenuBackGround.active = false;
@@ -72,6 +71,7 @@ public class duraklat1 : MonoBehaviour
             {
                 Time.timeScale = 1;
                 Pause = false;
+                crash.hp = 4500;
                 Application.LoadLevel("menupu3");
                 PauseMenuBackGround.active = false;
                 

@@ -58,8 +58,7 @@ public class pausemenu : MonoBehaviour
             {
                 Time.timeScale = 1;
                 Pause = false;
-                // Leaves crash.hp as is, so damage taken carries into the next level started from
-                // the menu.
+                crash.hp = 4500;
                 Application.LoadLevel("menupu3");
 
             }
