@@ -37,16 +37,16 @@ public static class Host
         Screen.width = 1280;
         Screen.height = 720;
         Engine.Scenes.Clear();
-        Scene("intro", () => Add<introgecis>(Make("introgecis")));
+        Scene("intro", () => Add("introgecis"));
         Scene("menupu3", Menu);
-        Scene("levelMenu", () => Add<quit>(Make("quit")));
+        Scene("levelMenu", () => Add("quit"));
         Scene("level1new", () => Level(1));
         for (int n = 2; n <= 30; n++)
         {
             int level = n;
             Scene("level" + n, () => Level(level));
         }
-        Scene("final", () => Add<l>(Make("l")));
+        Scene("final", () => Add("l"));
         Engine.Boot();
     }
 
@@ -134,10 +134,10 @@ public static class Host
 
     static void Menu()
     {
-        Add<PlayButtonmainnew>(Make("PlayButtonmainnew"));
-        Add<quit>(Make("quit"));
+        Add("PlayButtonmainnew");
+        Add("quit");
         foreach (string name in new[] { "GP_ParkUStasi", "googleplayurunu", "googleplus", "indirme", "parkustasi1", "parkustasi2", "renmetologo", "zalverel" })
-            Link(Add(Make(name), typeof(zaman).Assembly.GetType(name)));
+            Link(Add(name));
     }
 
     static void Level(int number)
@@ -167,14 +167,13 @@ public static class Host
         round.ParkAlanlariniAc = Make("ParkAlanlariniAc");
         round.KapalilariAC = Make("KapalilariAC");
         round.Sec = 30;
-        string panel = "Level" + number + "_Unlocker";
-        Add(Make(panel), typeof(zaman).Assembly.GetType(panel));
-        duraklat1 pauseButton = Add<duraklat1>(Make("duraklat1"));
+        Add("Level" + number + "_Unlocker");
+        duraklat1 pauseButton = (duraklat1)Add("duraklat1");
         Link(pauseButton);
         pauseButton.PauseMenuBackGround = Image(Make("PauseMenuBackGround"));
-        Add<pausemenu>(Make("pausemenu"));
-        Add<pause>(Make("pause"));
-        Add<sabittexture_cop>(Make("sabittexture_cop"));
+        Add("pausemenu");
+        Add("pause");
+        Add("sabittexture_cop");
     }
 
     static GameObject Make(string name)
@@ -187,6 +186,12 @@ public static class Host
     static T Add<T>(GameObject target) where T : MonoBehaviour
     {
         return (T)Add(target, typeof(T));
+    }
+
+    // The script on an object of its own name.
+    static MonoBehaviour Add(string script)
+    {
+        return Add(Make(script), typeof(zaman).Assembly.GetType(script));
     }
 
     // Adds the script with an AudioSource beside it; each skin, clip and texture it has a field
