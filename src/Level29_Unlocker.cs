@@ -54,6 +54,8 @@ public class Level29_Unlocker : MonoBehaviour
 			if (GUI.Button(new Rect(Screen.width / 3.85f, Screen.height / 1.6f, Screen.width - Screen.width / 1.14f, Screen.height / 11), string.Empty))
 			{
 				Application.LoadLevel("menupu3");
+				crash.hp = 6000;
+				zaman.isFinished = false;
 			}
 		}
 	}

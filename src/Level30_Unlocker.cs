@@ -64,6 +64,8 @@ public GUISkin customskin2;
 					            (Screen.height / 11)),
 				string.Empty)) {
 				Application.LoadLevel ("menupu3");	
+				crash.hp = 6000;
+				zaman.isFinished = false;
 				
 			}
 			

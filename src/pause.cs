@@ -22,6 +22,11 @@ public class pause : MonoBehaviour {
 				Time.timeScale =0;
 				isPaused=true;
 			}
+			else
+			{
+				Time.timeScale =1;
+				isPaused=false;
+			}
 		}
 	}
 }

@@ -106,10 +106,12 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void SmallPauseButtonStopsTime()
+    public void SmallPauseButtonStopsAndResumesTime()
     {
         Do("load level1new", "click 120 570");
         Assert.Equal(0, Time.timeScale);
+        Do("click 120 570");
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Fact]

@@ -27,6 +27,21 @@ public class RuleTests : Play
     }
 
     [Theory]
+    [InlineData(25)]
+    [InlineData(26)]
+    [InlineData(27)]
+    [InlineData(28)]
+    [InlineData(29)]
+    [InlineData(30)]
+    public void ThreeButtonPanelsMenuRepairsTheCar(int number)
+    {
+        Do("load level" + number, "hit crash", "ground Park", "wait 2.1", "click 400 470");
+        Assert.Equal("menupu3", Scene);
+        Assert.Equal(6000, crash.hp);
+        Assert.False(zaman.isFinished);
+    }
+
+    [Theory]
     [InlineData(40, "ikiyildiz")]
     [InlineData(70, "biryildiz")]
     [InlineData(100, "yildizyok")]
