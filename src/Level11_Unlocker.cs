@@ -25,10 +25,9 @@ public class Level11_Unlocker : MonoBehaviour {
 
  public void OnGUI()
  {
-     var cıkmatıksakdir = true;
      GUI.skin = skinnext;
      
-     if (zaman.isFinished == cıkmatıksakdir)
+     if (zaman.isFinished)
      {
        
          GUI.Box(new Rect(Screen.width / 3.8F, Screen.height / 4.5F, Screen.width - Screen.width / 2, Screen.height / 6), "");

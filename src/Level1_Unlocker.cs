@@ -29,9 +29,8 @@ public class Level1_Unlocker : MonoBehaviour {
 	}
 	
 	void OnGUI(){
-		bool x=true;
 		GUI.skin= skinnext;
-		if (zaman.isFinished==x) {
+		if (zaman.isFinished) {
 			GUI.Box (new Rect( (Screen.width/3.8f) ,(Screen.height/4.5f), (Screen.width-Screen.width/2),(Screen.height/6)),"");
 			
 			// Button width is Screen.width minus Screen.width/1.14, about 12.3% of the screen: 157

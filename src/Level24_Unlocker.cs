@@ -21,11 +21,10 @@ public class Level24_Unlocker : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool x = true;
 		GUI.skin = skinnext;
 		// The panel and buttons are drawn only while zaman.isFinished is true. Start clears the
 		// flag, so a freshly loaded scene shows nothing until the level ends.
-		if (zaman.isFinished == x)
+		if (zaman.isFinished)
 		{
 			GUI.Box(new Rect(Screen.width / 3.8f, Screen.height / 4.5f, Screen.width - Screen.width / 2, Screen.height / 6), string.Empty);
 			// Button width is Screen.width minus Screen.width/1.14, about 12.3% of the screen, or

@@ -20,11 +20,10 @@ public class Level25_Unlocker : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool x = true;
 		GUI.skin = skin1;
 		// The buttons are drawn only while zaman.isFinished is true. Start clears the flag when
 		// the scene loads.
-		if (zaman.isFinished == x)
+		if (zaman.isFinished)
 		{
 			// These buttons are Screen.height/11 tall at y = Screen.height/1.6. Width stays about
 			// 12.3% of the screen, e.g. 157 px at 1280 wide.

@@ -21,10 +21,8 @@ public GUISkin customskin2;
 	
 	public virtual void OnGUI ()
 	{
-		bool buttonPressed = true;
 		GUI.skin = skin1;
-		// buttonPressed is always true, so this only checks that the level has finished.
-		if (zaman.isFinished == buttonPressed) {
+		if (zaman.isFinished) {
 			// At 1140x720 buttons are 140x65 at y 450, x 296, 507 and 713.
 			if (GUI.Button (new Rect (
 					            Screen.width / 1.6f,

@@ -22,10 +22,8 @@ public class Level6_Unlocker : MonoBehaviour
 
 	public virtual void OnGUI ()
 	{
-		bool buttonPressed = true;
 		GUI.skin = skinnext;
-		// buttonPressed is always true, so this only checks that the level has finished.
-		if (zaman.isFinished == buttonPressed) {
+		if (zaman.isFinished) {
 			// At 1140x720: box 570x120 at (300, 160); buttons 140x120 at y 360.
 			GUI.Box (new Rect (Screen.width / 3.8f, Screen.height / 4.5f, Screen.width - Screen.width / 2, (Screen.height / 6)), string.Empty);
 			

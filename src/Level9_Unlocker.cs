@@ -19,13 +19,11 @@ public class Level9_Unlocker : MonoBehaviour {
 	}
 	
 	public virtual void OnGUI () {
-		bool x = true;
-		
 		GUI.skin = skinnext;
 		
 		// The panel and buttons are drawn only while the level is marked finished; resetting the
 		// flag hides them again.
-		if (zaman.isFinished == x) 
+		if (zaman.isFinished) 
 		{
 			//Level Complete Panel
 			GUI.Box(new Rect((Screen.width/3.8f)  , 

@@ -57,7 +57,6 @@ public class crash : MonoBehaviour
     }
     public void OnGUI()
     {
-        var ToprakKaydiracGUI = true;
         GUI.skin = SkinCrash;
         if (dead)
         {
@@ -65,7 +64,6 @@ public class crash : MonoBehaviour
             GUI.Box(new Rect(Screen.width / 3.8F, Screen.height / 4.5F, Screen.width - Screen.width / 2, Screen.height / 6), "");
             // Slows the game to a tenth instead of stopping it, so physics and audio keep crawling
             // behind the box.
-            if (dead==ToprakKaydiracGUI)
             Time.timeScale=0.1f;
             if (GUI.Button(new Rect(Screen.width / 1.75F, Screen.height / 2, Screen.width - Screen.width / 1.14F, Screen.height / 6), ""))
             {

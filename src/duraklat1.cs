@@ -44,9 +44,7 @@ public class duraklat1 : MonoBehaviour
 
     public void OnGUI()
     {
-        var cıkmatıksakdir = true;
-        
-        if (Pause == cıkmatıksakdir)
+        if (Pause)
         {
             PauseMenuBackGround.active = true;
             GUI.skin = Resume;

@@ -25,7 +25,6 @@ public class pausemenu : MonoBehaviour
 
     public void OnGUI()
     {
-        var cıkmatıksakdir = true;
         GUI.skin = PauseSkin;
         // Screen.height / 1000 puts the button at the top edge; integer division gives 0 on
         // screens under 1000 px.
@@ -34,7 +33,7 @@ public class pausemenu : MonoBehaviour
             Pause = true;
             Time.timeScale = 0;
         }
-        if (Pause == cıkmatıksakdir)
+        if (Pause)
         {
             GUI.skin = Resume;
             if (GUI.Button(new Rect(Screen.width / 2.52F, Screen.height / 3.4F, Screen.width - Screen.width / 1.3F, Screen.height / 9), ""))

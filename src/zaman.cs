@@ -81,8 +81,6 @@ public IEnumerator Wait()
 
 public void OnGUI () 
 { 
-bool x = true;
-
 GUI.skin = skin1;
 // Time.timeSinceLevelLoad restarts at zero on each load and stops while timeScale is 0, so the
 // score freezes on finish. For example, 45 seconds in gives 120 - 45 = 75.
@@ -98,7 +96,7 @@ Puan=0;
 TimeIsUp();
 }
 
-if(isFinished == x)
+if(isFinished)
 {
 cerceve.active = true;
 
