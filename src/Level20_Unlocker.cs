@@ -76,12 +76,4 @@ public class Level20_Unlocker : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
-
-	public Level20_Unlocker()
-	{
-	}
 }

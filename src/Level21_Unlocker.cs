@@ -76,12 +76,4 @@ public class Level21_Unlocker : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
-
-	public Level21_Unlocker()
-	{
-	}
 }

@@ -76,12 +76,4 @@ public class Level22_Unlocker : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
-
-	public Level22_Unlocker()
-	{
-	}
 }

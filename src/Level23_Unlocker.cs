@@ -76,12 +76,4 @@ public class Level23_Unlocker : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
-
-	public Level23_Unlocker()
-	{
-	}
 }

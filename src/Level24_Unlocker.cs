@@ -76,12 +76,4 @@ public class Level24_Unlocker : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
-
-	public Level24_Unlocker()
-	{
-	}
 }

@@ -58,12 +58,4 @@ public class Level25_Unlocker : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
-
-	public Level25_Unlocker()
-	{
-	}
 }

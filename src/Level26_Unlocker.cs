@@ -58,12 +58,4 @@ public class Level26_Unlocker : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
-
-	public Level26_Unlocker()
-	{
-	}
 }

@@ -58,12 +58,4 @@ public class Level27_Unlocker : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
-
-	public Level27_Unlocker()
-	{
-	}
 }

@@ -58,12 +58,4 @@ public class Level28_Unlocker : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
-
-	public Level28_Unlocker()
-	{
-	}
 }

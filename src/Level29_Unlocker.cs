@@ -58,12 +58,4 @@ public class Level29_Unlocker : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
-
-	public Level29_Unlocker()
-	{
-	}
 }

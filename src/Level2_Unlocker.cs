@@ -95,10 +95,6 @@ public class Level2_Unlocker : MonoBehaviour
 		}
 	}
 
-	public virtual void Main ()
-	{
-	}
-
 	
 	
 	

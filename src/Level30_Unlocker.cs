@@ -70,10 +70,6 @@ public GUISkin customskin2;
 		}
 	}
 
-	public virtual void Main ()
-	{
-	}
-
 	
 	
 	

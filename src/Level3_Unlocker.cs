@@ -95,10 +95,6 @@ public class Level3_Unlocker : MonoBehaviour
 		}
 	}
 
-	public virtual void Main ()
-	{
-	}
-
 	
 	
 	

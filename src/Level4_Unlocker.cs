@@ -95,10 +95,6 @@ public class Level4_Unlocker : MonoBehaviour
 		}
 	}
 
-	public virtual void Main ()
-	{
-	}
-
 	
 	
 	

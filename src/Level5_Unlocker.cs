@@ -95,10 +95,6 @@ public class Level5_Unlocker : MonoBehaviour
 		}
 	}
 
-	public virtual void Main ()
-	{
-	}
-
 	
 	
 	

@@ -95,10 +95,6 @@ public class Level6_Unlocker : MonoBehaviour
 		}
 	}
 
-	public virtual void Main ()
-	{
-	}
-
 	
 	
 	

@@ -95,8 +95,4 @@ public class Level9_Unlocker : MonoBehaviour {
 			}
 		}		
 	}
-	
-	public virtual void Main () {
-		
-	}
 }

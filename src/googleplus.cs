@@ -12,10 +12,6 @@ public class googleplus : MonoBehaviour // Имя класса должно со
     public Texture2D ExitNormal; // Переменная для названия простой текстуры
     public Texture2D ExitHover; // Переменная для названия текстуры, когда игрок навел на текстуру курсор мышки
 
-	public googleplus()
-	{
-	}
-
 	// Вызывается однажды до того, как будет запущена любая из функций Update
 	public virtual void Start()
 	{}
@@ -34,7 +30,5 @@ public class googleplus : MonoBehaviour // Имя класса должно со
 	{
 		Application.OpenURL("https://plus.google.com/100000000000000000000/posts");
 	}
-	public virtual void Main()
-	{}
 
 }

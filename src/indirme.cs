@@ -12,10 +12,6 @@ public class indirme : MonoBehaviour // Имя класса должно сов�
     public Texture2D ExitNormal; // Переменная для названия простой текстуры
     public Texture2D ExitHover; // Переменная для названия текстуры, когда игрок навел на текстуру курсор мышки
 
-	public indirme()
-	{
-	}
-
 	// Вызывается однажды до того, как будет запущена любая из функций Update
 	public virtual void Start()
 	{}
@@ -33,7 +29,5 @@ public class indirme : MonoBehaviour // Имя класса должно сов�
 		// The browser opens on mouse press, not on release.
 		Application.OpenURL("http://www.downloads.example/");
 	}
-	public virtual void Main()
-	{}
 
 }

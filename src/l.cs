@@ -75,6 +75,4 @@ public class l : MonoBehaviour
 			Application.OpenURL("https://www.facebook.com/examplestudio");
 		}
 	}
-	public virtual void Main()
-	{}
 }

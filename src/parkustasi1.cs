@@ -12,10 +12,6 @@ public class parkustasi1 : MonoBehaviour // Имя класса должно с�
     public Texture2D ExitNormal; // Переменная для названия простой текстуры
     public Texture2D ExitHover; // Переменная для названия текстуры, когда игрок навел на текстуру курсор мышки
 
-	public parkustasi1()
-	{
-	}
-
 	// Вызывается однажды до того, как будет запущена любая из функций Update
 	public virtual void Start()
 	{}
@@ -33,7 +29,5 @@ public class parkustasi1 : MonoBehaviour // Имя класса должно с�
 		// Opens this game's own page on mouse press.
 		Application.OpenURL("http://www.games.example/parkustasi.htm");
 	}
-	public virtual void Main()
-	{}
 
 }

@@ -12,10 +12,6 @@ public class renmetologo : MonoBehaviour // Имя класса должно с�
     public Texture2D ExitNormal; // Переменная для названия простой текстуры
     public Texture2D ExitHover; // Переменная для названия текстуры, когда игрок навел на текстуру курсор мышки
 
-	public renmetologo()
-	{
-	}
-
 	// Вызывается однажды до того, как будет запущена любая из функций Update
 	public virtual void Start()
 	{}
@@ -33,7 +29,5 @@ public class renmetologo : MonoBehaviour // Имя класса должно с�
 		// Opens the site in the external browser on mouse press.
 		Application.OpenURL("http://www.games.example");
 	}
-	public virtual void Main()
-	{}
 
 }

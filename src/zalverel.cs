@@ -12,10 +12,6 @@ public class zalverel : MonoBehaviour // Имя класса должно сов
     public Texture2D ExitNormal; // Переменная для названия простой текстуры
     public Texture2D ExitHover; // Переменная для названия текстуры, когда игрок навел на текстуру курсор мышки
 
-    public zalverel()
-	{
-	}
-
 	// Вызывается однажды до того, как будет запущена любая из функций Update
 	public virtual void Start()
 	{}
@@ -33,7 +29,5 @@ public class zalverel : MonoBehaviour // Имя класса должно сов
 		// Opens the link in the external browser, leaving the game running behind it.
 		Application.OpenURL("http://www.studio.example");
 	}
-	public virtual void Main()
-	{}
 
 }
